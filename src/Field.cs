@@ -1,16 +1,5 @@
 using UnityEngine;
 
-public enum PosOnField
-{
-    inField, exitField
-}
-
-public enum FieldBehaviour
-{
-    normal,
-    prize
-};
-
 public class Field : MonoBehaviour
 {
     public int id;

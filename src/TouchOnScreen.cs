@@ -9,7 +9,7 @@ public class TouchOnScreen : MonoBehaviour, IPointerDownHandler, IPointerUpHandl
 {
     bool move;
     int fingerId = -1;
-    RectTransform joystickRect;
+    public RectTransform joystickRect;
 
     void Start()
     {

@@ -1,0 +1,6 @@
+/// <summary>
+/// Only the type of Field's charData.
+/// </summary>
+public class CharacterData
+{
+}
