@@ -63,10 +63,10 @@ public class TouchOnScreen : MonoBehaviour, IPointerDownHandler, IPointerUpHandl
         for (int i = 0; i < Input.touchCount; i++)
         {   
             Debug.LogError("broj touch count: " + Input.touchCount);
-            bool condition1 = RectTransformUtility.RectangleContainsScreenPoint(this.GetComponent<RectTransform>(), Input.GetTouch(i).position, eventData.pressEventCamera);
-            bool condition2 = RectTransformUtility.RectangleContainsScreenPoint(joystickRect, Input.GetTouch(i).position, eventData.pressEventCamera);
+            bool inTouchArea = RectTransformUtility.RectangleContainsScreenPoint(this.GetComponent<RectTransform>(), Input.GetTouch(i).position, eventData.pressEventCamera);
+            bool inJoystick = RectTransformUtility.RectangleContainsScreenPoint(joystickRect, Input.GetTouch(i).position, eventData.pressEventCamera);
             // Only a touch inside this rect and outside joystickRect records its finger id.
-            if (condition1 && !condition2)
+            if (inTouchArea && !inJoystick)
             {
                 Debug.LogError("evt pointerID" + eventData.pointerId + " tchPos " + Input.GetTouch(i).fingerId);
                 OnMouseDownX(Input.GetTouch(i).fingerId);
