@@ -41,12 +41,12 @@ public class Troops : MonoBehaviour
 	/// Spawns one soldier per home slot, all from the same prefab under Resources/Characters, and
 	/// replaces onePlayer.soldiers.
 	/// </summary>
-	public void InstantiateSoldiers(Player onePlayer, OldCharacterData troopSoldiers)
+	public void InstantiateSoldiers(Player onePlayer, OldCharacterData characterData)
 	{
 		Soldier[] tempSoldiersNew = new Soldier[initialPositions.Length];
 		for (int i = 0; i < initialPositions.Length; i++)
 		{
-			GameObject newSoldier = (GameObject)GameObject.Instantiate((GameObject)Resources.Load("Characters/" + troopSoldiers.PrefabPath, typeof(GameObject)), initialPositions[i].transform.position, initialPositions[i].transform.rotation);
+			GameObject newSoldier = (GameObject)GameObject.Instantiate((GameObject)Resources.Load("Characters/" + characterData.PrefabPath, typeof(GameObject)), initialPositions[i].transform.position, initialPositions[i].transform.rotation);
 			newSoldier.transform.parent = initialPositions[i].transform;
 
 			var tempSoldier = newSoldier.GetComponent<Soldier>();
