@@ -39,8 +39,6 @@ public class OpacityTween : MonoBehaviour
 				while(amount < 1f)
 				{
 					yield return new WaitForEndOfFrame();
-					// Alpha may overshoot slightly, e.g. 0.98 + 0.03 gives 1.01, which is clamped
-					// when the colour is applied.
 					tmpColor.a = amount;
 					img.color = tmpColor;
 					amount+= Time.deltaTime;
